@@ -93,7 +93,7 @@ public class GraTests : Sceny
 
         PlayerPrefs.SetInt("PK", 2);
         Engine.Load("Text");
-        Czekaj(2);
+        Czekaj(2.1f);
         Klawisze(" ");
         Assert.Equal("Text", Application.loadedLevelName);
         Assert.Equal(2, PlayerPrefs.GetInt("numer_poziomu"));
@@ -102,7 +102,7 @@ public class GraTests : Sceny
         PlayerPrefs.SetInt("PK", 2);
         PlayerPrefs.SetInt("numer_poziomu", 35);
         Engine.Load("Text");
-        Czekaj(2);
+        Czekaj(2.1f);
         Klawisze(" ");
         Assert.Equal("MenuMatrix", Application.loadedLevelName);
     }
@@ -131,7 +131,7 @@ public class GraTests : Sceny
     {
         MenuScript.Poziom[0].uruchomPoziom();
         Engine.Load("wpisywanie");
-        Czekaj(2);
+        Czekaj(2.1f);
         Klawisze("police\r");
         Assert.Equal("POLICE\n", Tekst("Wynik"));
         Czekaj(0.5f);
@@ -141,7 +141,7 @@ public class GraTests : Sceny
         Assert.Equal(2, PlayerPrefs.GetInt("PK"));
 
         Engine.Load("wpisywanie");
-        Czekaj(2);
+        Czekaj(2.1f);
         Klawisze("\r");
         Czekaj(0.5f);
         Assert.Equal("\nPassword incorrect", Tekst("Wynik"));
@@ -162,7 +162,7 @@ public class GraTests : Sceny
         Klawisze("p");
         AudioSource muzyka = GameObject.Find("huj").GetComponent<AudioSource>();
         Assert.True(muzyka.isPlaying);
-        Czekaj(2);
+        Czekaj(2.1f);
         Klawisze("\x1b");
         Assert.Equal("Matrix1kolumna", Application.loadedLevelName);
         Assert.True(Host.MusicHeard());
