@@ -80,8 +80,6 @@ public class COLrandom : kolumna
 				{
 					if(i==0)
 					{
-						// The phase counter is raised twice when the first character restarts,
-						// here and again below, so each restart adds two phases.
 						numerFazy++;
 						Debug.Log("NUMER FAZY1 "+numerFazy);
 					}
@@ -100,7 +98,6 @@ public class COLrandom : kolumna
 				}
 				else
 				{
-					numerFazy ++;
 					taktZyciaDlaCalejKolumny = Random.Range(minimalnyCzasZyciaKolumny,maksymalnyCzasZyciaKolumny);
 					opoznienie = Random.Range(100,400);
 				}
