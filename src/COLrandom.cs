@@ -29,7 +29,7 @@ public class COLrandom : kolumna
 	{
         this.identyfiaktor = identyfiaktor;
         this.minimalnaIloscFaz = minimalnaIloscFaz;
-         literki = new LiterkaScript[25];
+         literki = new LiterkaScript[iloscLiterekWKolumnie];
 		int opoznienie = 0;
 		System.Random ran= new System.Random();
 		// One life length is shared by every character of the column in a phase, drawn from 100 to
@@ -122,8 +122,8 @@ public class COLrandom : kolumna
 	{
 		string str= string.Empty;
 
-			// The loop is fixed at 25 to match the size of Tablica; the argument is not used.
-			for (int i = 0; i < 25; i++)
+			// The loop covers every row of Tablica; the argument is not used.
+			for (int i = 0; i < iloscLiterekWKolumnie; i++)
 			{
 				str+=Tablica[i] + "\n";
 			}

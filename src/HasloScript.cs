@@ -44,7 +44,7 @@ public class HasloScript : COLrandom, kolumna
 					taktZyciaDlaCalejKolumny = Random.Range(minimalnyCzasZyciaKolumny,maksymalnyCzasZyciaKolumny);
 					// The start position keeps the whole password inside the 25 rows; a password
 					// of 25 or more characters leaves no valid range.
-					pozycjaPoczatkowaHasla=Random.Range(0,25-haslo.Length);
+					pozycjaPoczatkowaHasla=Random.Range(0,iloscLiterekWKolumnie-haslo.Length);
 				}
 				if(i>=pozycjaPoczatkowaHasla&&i<pozycjaPoczatkowaHasla+haslo.Length)
 				{
@@ -129,7 +129,7 @@ public class HasloScript : COLrandom, kolumna
 						if(i==0)
 						{
 							taktZyciaDlaCalejKolumny = Random.Range(minimalnyCzasZyciaKolumny,maksymalnyCzasZyciaKolumny);
-							pozycjaPoczatkowaHasla=Random.Range(0,25-haslo.Length);
+							pozycjaPoczatkowaHasla=Random.Range(0,iloscLiterekWKolumnie-haslo.Length);
 						}
 
 						if(i>=pozycjaPoczatkowaHasla&&i<pozycjaPoczatkowaHasla+haslo.Length)
