@@ -31,7 +31,6 @@ public class COLrandom : kolumna
         this.minimalnaIloscFaz = minimalnaIloscFaz;
          literki = new LiterkaScript[iloscLiterekWKolumnie];
 		int opoznienie = 0;
-		System.Random ran= new System.Random();
 		// One life length is shared by every character of the column in a phase, drawn from 100 to
 		// 299 ticks because the upper bound of the int Random.Range is excluded.
 		taktZyciaDlaCalejKolumny= Random.Range(minimalnyCzasZyciaKolumny,maksymalnyCzasZyciaKolumny);

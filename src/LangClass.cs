@@ -29,10 +29,9 @@ public class LangClass
        
         // Level tables have no key row, so the 1-based language code is shifted down: POLSKI (1)
         // reads row 0, ANGIELSKI (2) reads row 1. A stored "lang" outside 1..2 throws here.
-        int jezyk = (int) (pobierzJezyk() - 1);
+        int jezyk = pobierzJezyk() - 1;
        
-        string[] d = new string[] { tekstyLVL[jezyk, LangClass.HASLO], tekstyLVL[jezyk, LangClass.HASLO_DO_ZGADNIECIA], tekstyLVL[jezyk, LangClass.TEKST_POCZATKOWY], tekstyLVL[jezyk, LangClass.TEKST_KONCOWY] };
-        return d;
+        return new string[] { tekstyLVL[jezyk, LangClass.HASLO], tekstyLVL[jezyk, LangClass.HASLO_DO_ZGADNIECIA], tekstyLVL[jezyk, LangClass.TEKST_POCZATKOWY], tekstyLVL[jezyk, LangClass.TEKST_KONCOWY] };
     }
     #region MENU
     /// <summary>

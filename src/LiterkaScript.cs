@@ -80,7 +80,7 @@ public class LiterkaScript
             {
                 let = literkaHasla;
             }
-            return "<color=#" + zmianaKoloru() + ">" + let + "</color>"; ;
+            return "<color=#" + zmianaKoloru() + ">" + let + "</color>";
         }
         else
             return "";
@@ -88,7 +88,7 @@ public class LiterkaScript
     private String zmianaKoloru()
     {
         // Fraction of lifetime elapsed, e.g. tick 15 of 100 gives 0.15.
-        float taki = ((float)NumerTaktu) / ((float)TaktyZyciaLiterki);
+        float taki = (float)NumerTaktu / TaktyZyciaLiterki;
         String kolor = "";
         if (taki <= 0.1)
         {

@@ -197,6 +197,6 @@ public class WstepIKoniec : MonoBehaviour {
 	void UpdateProperty()
 	{
 		// The order keeps the cursor right after the typed text and before the hidden remainder.
-		textComponent.text = string.Format("{0}{1}{2}{3}", new object[] {mainText, closingTags, textCursor, BlankSpaces});
+		textComponent.text = string.Format("{0}{1}{2}{3}", mainText, closingTags, textCursor, BlankSpaces);
 	}
 }
