@@ -65,18 +65,18 @@ public class COLskryptDoZarzadzaniaKolumenkami : MonoBehaviour
             } while (!czyUmieszczono);
         }
 
-		HasloScript[] haczXDXD=new HasloScript[iloscKolumnZHaslem];
+		HasloScript[] kolumnyZHaslem=new HasloScript[iloscKolumnZHaslem];
 		List<string> listaHasel = new List<string>(hasla);
 		for (int debug = 0; debug < listaHasel.Count - 1; debug++)
 		{
 		    Debug.Log("Hasło numer " + (debug+1) + ": " + listaHasel[debug]);
 		}
 		Debug.Log("Liczba haseł w tym poziomie: " + listaHasel.Count);
-        if(haczXDXD.Length<hasla.Length)
+        if(kolumnyZHaslem.Length<hasla.Length)
           {
               Debug.LogError("Uwaga! Haseł jest więcej niż kolumn haślanych!!");
           }
-		for (int i = 0; i < haczXDXD.Length; i++)
+		for (int i = 0; i < kolumnyZHaslem.Length; i++)
 		{
 		    // The pool of passwords is refilled once it is used up, so with more password columns
 		    // than passwords the passwords repeat.
@@ -89,7 +89,7 @@ public class COLskryptDoZarzadzaniaKolumenkami : MonoBehaviour
 			int losowanieHasla = Random.RandomRange(0, listaHasel.Count-1);
 			Debug.Log("Przydzielanie haseł do kolumn. Wylosowane hasło: " + losowanieHasla);
 			// The password shows in a random phase from 1 to ileFazMaTrwacGra.
-			haczXDXD[i] = new HasloScript (ileFazMaTrwacGra,listaHasel[losowanieHasla],Random.Range(1,1+ileFazMaTrwacGra),"kolumna"+tablicaLossowan[i]);
+			kolumnyZHaslem[i] = new HasloScript (ileFazMaTrwacGra,listaHasel[losowanieHasla],Random.Range(1,1+ileFazMaTrwacGra),"kolumna"+tablicaLossowan[i]);
 			listaHasel.RemoveAt(losowanieHasla);
 
 		}
@@ -106,7 +106,7 @@ public class COLskryptDoZarzadzaniaKolumenkami : MonoBehaviour
 		{
 			if (i < iloscKolumnZHaslem)
 			{
-				wszystkieKolumny[i] = haczXDXD[i];
+				wszystkieKolumny[i] = kolumnyZHaslem[i];
 			}
 			else
 			{
