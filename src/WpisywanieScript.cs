@@ -6,11 +6,11 @@ using UnityEngine.UI;
 public class WpisywanieScript : MonoBehaviour {
 
     string tekst = string.Empty;
-    string temp = string.Empty;
+    string komunikat = string.Empty;
     bool czekajka;
     UnityEngine.UI.InputField input;
     string haslo_poprawne;
-    int ileJuzDalismyDoPoczestunku = 0;
+    int iloscPokazanychZnakow = 0;
     bool dupa = true;
     int result;
     bool klawiatura;
@@ -22,7 +22,7 @@ public class WpisywanieScript : MonoBehaviour {
         Debug.Log("WPISYWANIE HJAIODFAOISJFDOASJDIFOJIO");
         input = gameObject.GetComponent<InputField>();
         Debug.Log("gameObject.GetComponent<InputField>();");
-        StartCoroutine(DoSomething());
+        StartCoroutine(zaznaczPolePoChwili());
         haslo_poprawne = PlayerPrefs.GetString("haslo_do_odgadnieca");
         // Runs once editing ends, whether by Enter or by losing focus. The Enter check only logs.
         input.onEndEdit.AddListener((string val) =>
@@ -36,14 +36,14 @@ public class WpisywanieScript : MonoBehaviour {
                 // The comparison ignores case because both sides are upper-cased.
                 if (input.text.ToUpper() == haslo_poprawne.ToUpper()) {
                     result = 2;
-                    int temp = PlayerPrefs.GetInt("maxLevel");
-                    int temp2 = PlayerPrefs.GetInt("numer_poziomu");
+                    int maksymalnyPoziom = PlayerPrefs.GetInt("maxLevel");
+                    int numerPoziomu = PlayerPrefs.GetInt("numer_poziomu");
                     // maxLevel only ever rises. If maxLevel is 5 and level 3 is solved, it stays
                     // 5; if level 5 is solved, it becomes 6.
-                    if (temp <= temp2)
+                    if (maksymalnyPoziom <= numerPoziomu)
                     {
-                        Debug.Log("Pizda" + temp2 + 1);
-                        PlayerPrefs.SetInt("maxLevel", temp2 + 1);
+                        Debug.Log("Pizda" + numerPoziomu + 1);
+                        PlayerPrefs.SetInt("maxLevel", numerPoziomu + 1);
                     }
                     Debug.Log("Dobrze");
                 }
@@ -81,40 +81,40 @@ public class WpisywanieScript : MonoBehaviour {
 
     /// <summary>
     /// Returns null until a result exists. After that, each call reveals one more character:
-    /// "\nPassword correct" is fully shown after 17 calls. temp is set only once, so popierdolio
-    /// starts only once.
+    /// "\nPassword correct" is fully shown after 17 calls. komunikat is set only once, so
+    /// przejdzDalej starts only once.
     /// </summary>
     internal string checkResult()
     {
 
         
-        if (temp == string.Empty) {
+        if (komunikat == string.Empty) {
             if (result == 1)
             {
-                temp = "\nPassword incorrect";
-                StartCoroutine(popierdolio());
+                komunikat = "\nPassword incorrect";
+                StartCoroutine(przejdzDalej());
             }
             else if(result == 2)
             {
-                temp = "\nPassword correct";
-                StartCoroutine(popierdolio());
+                komunikat = "\nPassword correct";
+                StartCoroutine(przejdzDalej());
             }
         }
         if (result == 1 || result == 2)
         {
-            if (ileJuzDalismyDoPoczestunku < temp.Length)
+            if (iloscPokazanychZnakow < komunikat.Length)
             {
-                ileJuzDalismyDoPoczestunku++;
+                iloscPokazanychZnakow++;
             }
 
-            return temp.Substring(0, ileJuzDalismyDoPoczestunku);
+            return komunikat.Substring(0, iloscPokazanychZnakow);
         }
         return null;
     }
 
-    private void pokosz()
+    private void zaznaczPole()
     {
-        Debug.Log("pokosz();");
+        Debug.Log("zaznaczPole();");
         input.Select();
         Debug.Log("select();");
         TouchScreenKeyboard.hideInput = true;
@@ -123,12 +123,12 @@ public class WpisywanieScript : MonoBehaviour {
     /// <summary>
     /// Focuses the field after 2 seconds.
     /// </summary>
-    IEnumerator DoSomething()
+    IEnumerator zaznaczPolePoChwili()
     {
-        Debug.Log("Do Something;");
+        Debug.Log("zaznaczPolePoChwili;");
         yield return new WaitForSeconds(2f);
         Debug.Log("Wait 2 second");
-        pokosz();
+        zaznaczPole();
     }
 
     /// <summary>
@@ -136,7 +136,7 @@ public class WpisywanieScript : MonoBehaviour {
     /// result. A correct answer plays the textOUT story if it is non-empty (PK = 2), otherwise it
     /// starts the next level. A wrong answer restarts the current level.
     /// </summary>
-    IEnumerator popierdolio()
+    IEnumerator przejdzDalej()
     {
         while (true)
         {
