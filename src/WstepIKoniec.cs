@@ -65,8 +65,8 @@ public class WstepIKoniec : MonoBehaviour {
             }
             else
             {
-                // Level 35 is the last table entry, and Poziom[35] would be out of range.
-                if (PlayerPrefs.GetInt("numer_poziomu") == 35)
+                // The last level has no next entry in Poziom, which would be out of range.
+                if (PlayerPrefs.GetInt("numer_poziomu") == MenuScript.Poziom.Length)
                 {
                     Application.LoadLevel("MenuMatrix");
                     return;
